@@ -144,9 +144,9 @@ namespace Microsoft.Office.PowerPoint.STAMP
                 // Casts through float the same way the constructor does, so an untouched value
                 // compares equal.
                 if ((decimal)(float)Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.DefaultFadeDuration != this.fadeDurationUpDown.Value) return true;
-                // The stored fraction is scaled and truncated to int before comparing. A stored
-                // 0.5 compares as 50.
-                if ((decimal)(int)(Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.DefaultTransparency * 100) != this.transparencyUpDown.Value )return true;
+                // Scales the stored fraction the same way the constructor does, so an untouched
+                // value compares equal.
+                if ((decimal)(Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.DefaultTransparency * 100.0f) != this.transparencyUpDown.Value )return true;
                 if ((decimal)Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.BookmarkPrecision != this.bookmarkPrecisionUpDown.Value )return true;
 
                 if (Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.DefaultFont.FontFamily.Name != this.currentFormatting.FontFamily.Name) return true;

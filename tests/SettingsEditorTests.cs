@@ -123,8 +123,11 @@ namespace Microsoft.Office.PowerPoint.STAMP.Tests
             {
                 var applyButton = Find<Button>(editor, "applyButton");
                 Assert.InRange(PreviewBackground(editor).R, 120, 135);
+                var repaints = 0;
+                Find<PictureBox>(editor, "sampleTextPictureBox").Paint += (sender, e) => repaints++;
 
                 Find<NumericUpDown>(editor, "transparencyUpDown").Value = 0;
+                Assert.Equal(1, repaints);
                 Assert.Equal(Color.Black.ToArgb(), PreviewBackground(editor).ToArgb());
                 Assert.True(applyButton.Enabled);
 
@@ -162,7 +165,8 @@ namespace Microsoft.Office.PowerPoint.STAMP.Tests
             using (var editor = Open())
             {
                 Find<NumericUpDown>(editor, "fadeDurationUpDown").Value = 1.5m;
-                Find<NumericUpDown>(editor, "transparencyUpDown").Value = 20;
+                // 53 % is stored as a fraction whose float product with 100 falls just below 53.
+                Find<NumericUpDown>(editor, "transparencyUpDown").Value = 53;
                 Find<NumericUpDown>(editor, "bookmarkPrecisionUpDown").Value = 3;
                 Find<RadioButton>(editor, "doNothingRadioButton").Checked = true;
                 ToolbarItem<ToolStripComboBox>(editor, "fontFamilyComboBox").SelectedItem = "DejaVu Serif";
@@ -177,7 +181,7 @@ namespace Microsoft.Office.PowerPoint.STAMP.Tests
 
             Settings.Default.Reload();
             Assert.Equal(1.5f, Settings.Default.DefaultFadeDuration);
-            Assert.Equal(0.2f, Settings.Default.DefaultTransparency);
+            Assert.Equal(0.53f, Settings.Default.DefaultTransparency);
             Assert.Equal(3, Settings.Default.BookmarkPrecision);
             Assert.Equal(MediaAddedOption.None, Settings.Default.MediaAddedOption);
             Assert.Equal(new Font("DejaVu Serif", 24, FontStyle.Underline), Settings.Default.DefaultFont);

@@ -124,9 +124,9 @@ namespace Microsoft.Office.PowerPoint.STAMP
 
         private void SettingsEditor_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Only the Cancel path is checked. OK has already saved, and Abort after a failed save
-            // skips the prompt.
-            if (this.DialogResult == DialogResult.Cancel)
+            // Only Cancel and a close from the title bar are checked; Mono still reports the latter
+            // as None here. OK has already saved, and Abort after a failed save skips the prompt.
+            if (this.DialogResult == DialogResult.Cancel || this.DialogResult == DialogResult.None)
             {
                 if (IsDirty)
                 {

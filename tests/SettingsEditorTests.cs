@@ -21,12 +21,12 @@ namespace Microsoft.Office.PowerPoint.STAMP.Tests
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         }
 
-        internal static T Find<T>(Control parent, string name) where T : Control
+        private static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
         }
 
-        internal static T ToolbarItem<T>(Control parent, string name) where T : ToolStripItem
+        private static T ToolbarItem<T>(Control parent, string name) where T : ToolStripItem
         {
             return (T)Find<FormattingToolbar>(parent, "formattingToolbar").Items[name];
         }

@@ -95,6 +95,10 @@ namespace Microsoft.Office.PowerPoint.STAMP
             };
             var textBrush = CreateBrush(currentFormatting.FontColor ?? Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.DefaultFontColor);
             e.Graphics.DrawString("Example Text", sampleFont, textBrush, drawingRectangle, stringFormat);
+            textBrush.Dispose();
+            stringFormat.Dispose();
+            sampleFont.Dispose();
+            backgroundBrush.Dispose();
         }
         
         private Rectangle CalculateDisplayRectangle()

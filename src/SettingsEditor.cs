@@ -22,7 +22,7 @@ namespace Microsoft.Office.PowerPoint.STAMP
 
             formattingToolbar.UpdateCurrentFontSelection(this.currentFormatting);
 
-            this.fadeDurationUpDown.Value = (decimal)(float)Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.DefaultFadeDuration;
+            this.fadeDurationUpDown.Value = (decimal)Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.DefaultFadeDuration;
             this.transparencyUpDown.Value = (decimal)(Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.DefaultTransparency * 100.0f);
             this.bookmarkPrecisionUpDown.Value = Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.BookmarkPrecision;
             // Checking a radio button raises CheckedChanged, which also updates mediaAddedOption.
@@ -41,7 +41,7 @@ namespace Microsoft.Office.PowerPoint.STAMP
         {
             var size = Properties.Settings.Default.UseAutoFont 
                 ? CaptionFontSize.Auto
-                : new CaptionFontSize((float)Properties.Settings.Default.DefaultFont.SizeInPoints);
+                : new CaptionFontSize(Properties.Settings.Default.DefaultFont.SizeInPoints);
 
             this.currentFormatting = new FormattingToolbarSelection(
                     Properties.Settings.Default.DefaultFont.FontFamily, 
@@ -145,13 +145,13 @@ namespace Microsoft.Office.PowerPoint.STAMP
         {
             get
             {
-                // Casts through float the same way the constructor does, so an untouched value
-                // compares equal.
-                if ((decimal)(float)Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.DefaultFadeDuration != this.fadeDurationUpDown.Value) return true;
+                // Converts the same way the constructor does, so an untouched value compares
+                // equal.
+                if ((decimal)Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.DefaultFadeDuration != this.fadeDurationUpDown.Value) return true;
                 // Scales the stored fraction the same way the constructor does, so an untouched
                 // value compares equal.
                 if ((decimal)(Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.DefaultTransparency * 100.0f) != this.transparencyUpDown.Value )return true;
-                if ((decimal)Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.BookmarkPrecision != this.bookmarkPrecisionUpDown.Value )return true;
+                if (Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.BookmarkPrecision != this.bookmarkPrecisionUpDown.Value )return true;
 
                 if (Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.DefaultFont.FontFamily.Name != this.currentFormatting.FontFamily.Name) return true;
                 if (Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.UseAutoFont != this.currentFormatting.FontSize.IsAuto) return true;
@@ -203,7 +203,7 @@ namespace Microsoft.Office.PowerPoint.STAMP
                 Microsoft.Office.PowerPoint.STAMP.Properties.Settings.Default.DefaultFont =
                 new Font(
                     currentFormatting.FontFamily,
-                    currentFormatting.FontSize.PointSize == null ? 18 : (float)currentFormatting.FontSize.PointSize.Value,
+                    currentFormatting.FontSize.PointSize == null ? 18 : currentFormatting.FontSize.PointSize.Value,
                     FontService.LoadFontStyle(this.currentFormatting, FontStyle.Regular));
 
 

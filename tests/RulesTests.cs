@@ -10,7 +10,7 @@ using Xunit;
 namespace Microsoft.Office.PowerPoint.STAMP.Tests
 {
     /// <summary>
-    /// The rules that the dialog's jobs rest on.
+    /// The rules that the dialog rests on.
     /// </summary>
     public class RulesTests
     {

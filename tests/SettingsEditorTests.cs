@@ -11,7 +11,7 @@ using Xunit;
 namespace Microsoft.Office.PowerPoint.STAMP.Tests
 {
     /// <summary>
-    /// The dialog's jobs, each through the dialog as the user drives it.
+    /// What the dialog does, each part through the dialog as the user drives it.
     /// </summary>
     public class SettingsEditorTests
     {
